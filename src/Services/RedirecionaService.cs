@@ -1,0 +1,26 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace ClassLibraryAndroid.Services
+{
+    public class RedirecionaService<T> : Conexao<T> where T : new()
+    {
+        /// <summary>
+        /// The endpoint is url followed by the formatted REDIRECIONA path, joined with no separator
+        /// added.
+        /// </summary>
+        public RedirecionaService(string url) : base(string.Concat(url, string.Format(ConstantesGlobal.URL_SERVICO_PATH, ConstantesGlobal.REDIRECIONA)))
+        {
+
+        }
+
+        /// <summary>
+        /// Passes both dictionaries through unchanged to the shared request.
+        /// </summary>
+        public async Task<T> Redirecionar(Dictionary<string, object> param, Dictionary<string, object> req)
+        {
+            return await MakeHttpRequest(param, req);
+        }
+    }
+}
