@@ -53,10 +53,12 @@ namespace ClassLibraryAndroid
                     return "JELLY_BEAN_MR2";
                 case 19:
                     return "KITKAT";
+                case 20:
+                    return "KITKAT_WATCH";
                 case 21:
                     return "LOLLIPOP";
                 case 22:
-                    return "LollipopMr1";
+                    return "LOLLIPOP_MR1";
                 case 23:
                     return "M";
                 case 24:
