@@ -42,10 +42,10 @@ namespace ClassLibraryAndroid.Tests
         [Fact]
         public async Task LembrarSenha()
         {
-            EmailRetorno resultado = await Chamar("{\"enviados\":1,\"contato\":\"ana@exemplo.com\"}", "/api/LembrarSenha",
+            EmailRetorno resultado = await Chamar("{\"enviados\":1,\"contato\":\"ana@x\"}", "/api/LembrarSenha",
                 url => new EmailService<EmailRetorno>(url).LembrarSenha(Param, Req));
             Assert.Equal(1, resultado.enviados);
-            Assert.Equal("ana@exemplo.com", resultado.contato);
+            Assert.Equal("ana@x", resultado.contato);
         }
 
         [Fact]
@@ -59,11 +59,11 @@ namespace ClassLibraryAndroid.Tests
         [Fact]
         public async Task Redirecionar()
         {
-            AbrirOutroApp resultado = await Chamar("{\"UrlAbrirApp\":\"app://abrir\",\"Package\":\"br.app\",\"UrlLoja\":\"loja://br.app\"}", "/api/Redireciona",
+            AbrirOutroApp resultado = await Chamar("{\"UrlAbrirApp\":\"a\",\"Package\":\"p\",\"UrlLoja\":\"l\"}", "/api/Redireciona",
                 url => new RedirecionaService<AbrirOutroApp>(url).Redirecionar(Param, Req));
-            Assert.Equal("app://abrir", resultado.UrlAbrirApp);
-            Assert.Equal("br.app", resultado.Package);
-            Assert.Equal("loja://br.app", resultado.UrlLoja);
+            Assert.Equal("a", resultado.UrlAbrirApp);
+            Assert.Equal("p", resultado.Package);
+            Assert.Equal("l", resultado.UrlLoja);
         }
 
         [Fact]
@@ -77,9 +77,9 @@ namespace ClassLibraryAndroid.Tests
         [Fact]
         public async Task AvaliarUsaAUrlComoDadaESemCabecalhos()
         {
-            ListaDominiosElberio resultado = await Chamar("{\"ListaDominios\":[\"a.com\",\"b.com\"]}", "/avaliacao",
+            ListaDominiosElberio resultado = await Chamar("{\"ListaDominios\":[\"a\",\"b\"]}", "/avaliacao",
                 url => new AvalicaoService<ListaDominiosElberio>(url + "avaliacao").Avaliar(Param), false);
-            Assert.Equal(new List<string> { "a.com", "b.com" }, resultado.ListaDominios);
+            Assert.Equal(new List<string> { "a", "b" }, resultado.ListaDominios);
         }
 
         [Fact]
